@@ -19,15 +19,16 @@ namespace WcfServiceApplication {
                 DataSet dataSet = new DataSet();
                 OleDbDataAdapter Adapter = new OleDbDataAdapter("Select * from Customers", Connection);
                 Adapter.Fill(dataSet);
-                Connection.Close();
 
                 Result =  dataSet.Tables[0];
             }
             catch (OleDbException) {
+                throw;
+            }
+            finally {
+                Connection.Close();
             }
     
-            // On an OleDbException the caller gets an empty table with no columns, not a fault, so
-            // callers cannot tell a failed query from no data.
             return Result;
         }
     
@@ -47,12 +48,15 @@ namespace WcfServiceApplication {
                 Command.Parameters.Add("@CustomerID", OleDbType.VarChar, 15).Value = value;
                 Adapter.SelectCommand = Command;
                 Adapter.Fill(dataSet);
-                Connection.Close();
 
                 // Tables[0] is an empty table when no CustomerID matches, not null.
                 Result = dataSet.Tables[0];
             }
             catch (OleDbException) {
+                throw;
+            }
+            finally {
+                Connection.Close();
             }
 
             return Result;
