@@ -9,7 +9,6 @@ namespace WcfServiceApplication {
     public class Service1 : WcfServiceApplication.IService1 {
         
         public DataTable GetSimpleData() {
-            OleDbDataAdapter dataAdapter = new OleDbDataAdapter();
             OleDbConnection Connection = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source= |DataDirectory|Nwind.mdb");
             
             DataTable Result = new DataTable();
@@ -33,7 +32,6 @@ namespace WcfServiceApplication {
         }
     
         public DataTable GetAdditionalData(string value) {
-            OleDbDataAdapter dataAdapter = new OleDbDataAdapter();
             OleDbConnection Connection = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source= |DataDirectory|Nwind.mdb");
             
             DataTable Result = new DataTable();
